@@ -85,8 +85,8 @@ public class YouWon : MonoBehaviour
         highscoresNames.InsertRange(indexOfPlacement + 1, tempStr);
         for (int i = 0; i < maxHighscores; i++)
         {
-            PlayerPrefs.SetFloat("score" + (i), highscores[i]);
-            PlayerPrefs.SetString("scoreName" + (i), highscoresNames[i]);
+            PlayerPrefs.SetFloat("score" + i, highscores[i]);
+            PlayerPrefs.SetString("scoreName" + i, highscoresNames[i]);
         }
         PlayerPrefs.Save();
     }
@@ -95,8 +95,8 @@ public class YouWon : MonoBehaviour
     {
         for (int i = 0; i < maxHighscores; i++)
         {
-            highscores.Add(PlayerPrefs.GetFloat("score" + (i)));
-            highscoresNames.Add(PlayerPrefs.GetString("scoreName" + (i)));
+            highscores.Add(PlayerPrefs.GetFloat("score" + i));
+            highscoresNames.Add(PlayerPrefs.GetString("scoreName" + i));
         }
     }
 }
